@@ -40,6 +40,7 @@ namespace testApp
         public string deviceType_all = "";
         public string ipAddress = "";
         private string POEHub_IPaddress = "";
+        private string hubSetupAddress = System.Configuration.ConfigurationManager.AppSettings["HubSetupAddress"];
         public class cNetWorkInfo
         {
             public string mIp { get; set; }
@@ -754,7 +755,7 @@ namespace testApp
                     string str1 = JsonConvert.SerializeObject(json_addHub);
                     for (int i = 0; i < 2; i++)
                     {
-                        sendUdp_group_byIP(str1, "10.10.2.1",32000);
+                        sendUdp_group_byIP(str1, hubSetupAddress,32000);
                         Delay(500);
                     }
                     break;
@@ -783,7 +784,7 @@ namespace testApp
                         string str2 = JsonConvert.SerializeObject(json_addHub2);
                         for (int i = 0; i < 2; i++)
                         {
-                            sendUdp_group_byIP(str2, "10.10.2.1",32000);
+                            sendUdp_group_byIP(str2, hubSetupAddress,32000);
                             Delay(500);
                         }
                     }
@@ -804,7 +805,7 @@ namespace testApp
                         string str2 = JsonConvert.SerializeObject(json_addHub2);
                         for (int i = 0; i < 2; i++)
                         {
-                            sendUdp_group_byIP(str2, "10.10.2.1",32000);
+                            sendUdp_group_byIP(str2, hubSetupAddress,32000);
                             Delay(500);
                         }
                     }
@@ -825,7 +826,7 @@ namespace testApp
                         string str2 = JsonConvert.SerializeObject(json_addHub2);
                         for (int i = 0; i < 2; i++)
                         {
-                            sendUdp_group_byIP(str2, "10.10.2.1",32000);
+                            sendUdp_group_byIP(str2, hubSetupAddress,32000);
                             Delay(500);
                         }
                     }
@@ -846,7 +847,7 @@ namespace testApp
                         string str2 = JsonConvert.SerializeObject(json_addHub2);
                         for (int i = 0; i < 2; i++)
                         {
-                            sendUdp_group_byIP(str2, "10.10.2.1",32000);
+                            sendUdp_group_byIP(str2, hubSetupAddress,32000);
                             Delay(500);
                         }
                     }
@@ -887,7 +888,7 @@ namespace testApp
 
                     break;
                 }
-                Delay(500);
+                Thread.Sleep(500);
             }
         }
 
