@@ -28,7 +28,7 @@ namespace HubStub
         static readonly string token = Guid.NewGuid().ToString("N").Substring(0, 16);
         static readonly object sync = new object();
         static readonly List<Motor> motors = new List<Motor>();
-        static readonly StringBuilder log = new StringBuilder();
+        static readonly Queue<string> log = new Queue<string>(); // the last 100 messages handled
         static string key, ssid = "", password = "";
         static int motorsMade;
         static UdpClient sender;
@@ -66,11 +66,12 @@ namespace HubStub
                     try
                     {
                         Handle(JObject.Parse(text), from.Address);
-                        log.AppendLine(text);
+                        log.Enqueue(text);
+                        if (log.Count > 100) log.Dequeue();
                     }
-                    catch (JsonException)
+                    catch (Exception e)
                     {
-                        Console.WriteLine("not JSON, ignored");
+                        Console.WriteLine("ignored: " + e.Message);
                     }
                 }
             }
@@ -122,7 +123,7 @@ namespace HubStub
                 case "GetLog":
                     if (!allowed) { Refuse(from, message); break; }
                     JObject logAck = Message("GetLogAck", HubMac, "02000001");
-                    logAck["data"] = new JObject { { "LogContent", log.ToString() } };
+                    logAck["data"] = new JObject { { "LogContent", string.Join("\r\n", log) } };
                     Send(from, logAck);
                     break;
                 case "HELLO":
