@@ -316,8 +316,11 @@ namespace testApp
                     case "HELLO_ACK":
                         POEHub_IPaddress = ipAddress_local;
                         getPoeHub_ipAddress = true;
-                        MessageBox.Show("Get POE HUB IP address!");
-                        MessageBox.Show("Wait until the second light stops blinking before adding the device");
+                        this.Invoke(new Action(() =>
+                        {
+                            MessageBox.Show("Get POE HUB IP address!");
+                            MessageBox.Show("Wait until the second light stops blinking before adding the device");
+                        }));
                         break;
                     case "Heartbeat":
                         break;

@@ -222,7 +222,7 @@ namespace Tests
             MotorSelected();
             string logFile = Path.GetFullPath("hub-log-" + Guid.NewGuid().ToString("N") + ".txt");
             SaveFileDialog dialog = (SaveFileDialog)Field(form, "saveDlg");
-            dialog.FileName = logFile;
+            Ui(() => dialog.FileName = logFile);
             IAsyncResult done = Ui(() => form.BeginInvoke((Action)(() => Call(form, "getLog_bt_Click"))));
             Until(() => Field(dialog, "form") is Form shown && shown.Visible, "the save dialog");
             Ui(() => ((Button)Field(dialog, "openSaveButton")).PerformClick());
