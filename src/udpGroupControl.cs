@@ -111,6 +111,7 @@ namespace testApp
         private void kineticFileComboBox_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
             e.DrawBackground();
+            if (e.Index < 0) return;
             e.Graphics.DrawString(netCom_cb.Items[e.Index].ToString(), e.Font, Brushes.Black, e.Bounds);
 
 
@@ -192,6 +193,7 @@ namespace testApp
             }
             catch (Exception)
             {
+                if (!IsUdpcRecvStart && udpcRecv != null) udpcRecv.Close();
                 MessageBox.Show("Failed to open, the port is occupied！");
                 Receive_bt.Text = "Start";
             }
@@ -314,7 +316,7 @@ namespace testApp
                         }));
                         break;
                     case "HELLO_ACK":
-                        POEHub_IPaddress = ipAddress_local;
+                        POEHub_IPaddress = ipAddress_local.Substring(0, ipAddress_local.IndexOf(":"));
                         getPoeHub_ipAddress = true;
                         this.Invoke(new Action(() =>
                         {
@@ -470,14 +472,10 @@ namespace testApp
                 }
 
             }
-            catch (Exception)
+            catch (Exception e1)
             {
-
-                myIp = Dns.GetHostName();
-                IPAddress addr = Dns.GetHostByName(myIp).AddressList[0];
-                myIp = addr.ToString();
-                myIP_lab.Text = myIp;
-                deviceList.Clear();
+                if (udpcSend != null) udpcSend.Close();
+                MessageBox.Show("Failed to send, " + e1.Message);
             }
 
 
@@ -507,14 +505,10 @@ namespace testApp
                 }
 
             }
-            catch (Exception)
+            catch (Exception e1)
             {
-
-                myIp = Dns.GetHostName();
-                IPAddress addr = Dns.GetHostByName(myIp).AddressList[0];
-                myIp = addr.ToString();
-                myIP_lab.Text = myIp;
-                deviceList.Clear();
+                if (udpcSend != null) udpcSend.Close();
+                MessageBox.Show("Failed to send, " + e1.Message);
             }
 
 
@@ -601,8 +595,14 @@ namespace testApp
                 MessageBox.Show("Please enter key");
                 return;
             }
+            int percent;
+            if (!int.TryParse(percentControl_txt.Text, out percent))
+            {
+                MessageBox.Show("Please enter the correct percent");
+                return;
+            }
             Json_data_son json_data_son = new Json_data_son();
-            json_data_son.targetPosition = Convert.ToInt32(percentControl_txt.Text);
+            json_data_son.targetPosition = percent;
 
 
 
@@ -1207,7 +1207,7 @@ namespace testApp
                 string str1 = JsonConvert.SerializeObject(json_addHub);
                 for (int i = 0; i < 1; i++)
                 {
-                    sendUdp_group_byIP(str1, ipAddress,32100);
+                    sendUdp_group_byIP(str1, POEHub_IPaddress,32100);
                     Delay(500);
                 }
             }

@@ -162,7 +162,7 @@ namespace Tests
             string logFile = Path.GetFullPath("notices.txt");
             SetField(form, "logPath", logFile);
             Inject("not JSON at all");
-            Until(() => File.Exists(logFile) && File.ReadAllText(logFile).Contains("not JSON at all"), "the log file");
+            Until(() => File.Exists(logFile) && ReadShared(logFile).Contains("not JSON at all"), "the log file");
             Assert.Equal(before, Received(""));
         }
 
@@ -175,6 +175,7 @@ namespace Tests
             Assert.Contains("recv 32000 198.51.100.1:32101 {\"msgType\":\"HELLO\"}", StubLines("recv"));
             Assert.Equal("Wait until the second light stops blinking before adding the device", Box(null));
             Ui(() => Find<ComboBox>(form, "key_cb").Text = Key);
+            SetField(form, "ipAddress", ""); // no current device: the Config goes to the hub that answered
             int asked = Received("{\"msgType\":\"GetDeviceList\"");
             Ui(() => Call(form, "button4_Click"));
             Assert.Equal("recv 32100 198.51.100.1:32101 {\"msgType\":\"Config\",\"deviceType\":\"02000001\",\"KEY\":\"" + Key + "\",\"type\":0,\"data\":{\"ssid\":\"guest\",\"password\":\"guest\"}}",
@@ -227,7 +228,7 @@ namespace Tests
             Until(() => Field(dialog, "form") is Form shown && shown.Visible, "the save dialog");
             Ui(() => ((Button)Field(dialog, "openSaveButton")).PerformClick());
             Until(() => done.IsCompleted, "the dialog closed");
-            Until(() => File.ReadAllText(logFile).Contains("\"msgType\":\"ReadDevice\""), "the hub's log in the file");
+            Until(() => ReadShared(logFile).Contains("\"msgType\":\"ReadDevice\""), "the hub's log in the file");
         }
 
         [Fact]
@@ -240,6 +241,10 @@ namespace Tests
                 Call(form, "percentControl_bt_Click");
             });
             Until(() => Find<Label>(form, "motorPercent_lab").Text == "55%", "the new position");
+            int writes = Received("{\"msgType\":\"WriteDevice\"");
+            Ui(() => Find<TextBox>(form, "percentControl_txt").Text = "5o");
+            Assert.Equal("Please enter the correct percent", Box(() => Call(form, "percentControl_bt_Click")));
+            Assert.Equal(writes, Received("{\"msgType\":\"WriteDevice\""));
         }
 
         [Fact]
@@ -253,6 +258,11 @@ namespace Tests
                 Call(form, "Send_bt_Click");
             });
             Until(() => Received(text) == 1, "the text at the hub");
+
+            Ui(() => Find<TextBox>(form, "udpAddress_txt").Text = "238.0.0.l8");
+            Assert.StartsWith("Failed to send", Box(() => Call(form, "Send_bt_Click")));
+            Assert.Equal("198.51.100.1", Field(form, "myIp"));
+            Assert.Equal(3, Ui(() => Find<DataGridView>(form, "showMsg_dt").Rows.Count));
         }
     }
 }

@@ -171,6 +171,13 @@ namespace Tests
             throw new XunitException("No message box");
         }
 
+        /// <summary>The text of a file that the tool may be appending to at the same moment.</summary>
+        public static string ReadShared(string path)
+        {
+            using (StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                return reader.ReadToEnd();
+        }
+
         /// <summary>Sends a message to the tool as the hub does.</summary>
         public static void Inject(string message)
         {

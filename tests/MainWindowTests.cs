@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -44,6 +45,11 @@ namespace Tests
             Ui(() => Call(form, "netCom_cb_DropDown"));
             Assert.Equal(new[] { "v0", "v1" }, Ui(() => nic.Items.Cast<string>().OrderBy(n => n).ToArray()));
             Assert.Equal(DrawMode.OwnerDrawFixed, Ui(() => nic.DrawMode));
+            Ui(() =>
+            {
+                using (Graphics graphics = nic.CreateGraphics())
+                    Call(form, "kineticFileComboBox_DrawItem", new DrawItemEventArgs(graphics, nic.Font, nic.ClientRectangle, -1, DrawItemState.Focus));
+            });
             Ui(() => nic.SelectedIndex = nic.Items.IndexOf("v1"));
             Assert.Equal("198.51.100.2", Field(form, "myIp"));
             Assert.True(Ui(() => Find<Button>(form, "Receive_bt").Enabled && Find<ComboBox>(form, "key_cb").Enabled && Find<Button>(form, "deletaKey_bt").Enabled));
