@@ -7,7 +7,7 @@ namespace testApp
     /// <summary>
     /// The set-up window that the main window opens to add a device: the device's key, the Wi-Fi SSID and password.
     /// Its button hands them to the main window through the static fields and raises MyEvent;
-    /// eventName tells the main window which device type to configure.
+    /// eventNumber tells the main window which device type to configure.
     /// </summary>
     public class AddDeviceWindow : Form
     {
@@ -57,7 +57,7 @@ namespace testApp
                 MessageBox.Show("Please enter the correct key");
                 return;
             }
-            udpGroupControl.rememberMac = key_txt.Text;
+            udpGroupControl.rememberKey = key_txt.Text;
             udpGroupControl.rememberSSID = ssid_txt.Text;
             udpGroupControl.rememberPassWord = password_txt.Text;
             RaiseMyEvent(deviceEvent);
@@ -65,7 +65,7 @@ namespace testApp
 
         protected void RaiseMyEvent(int eventNumber)
         {
-            udpGroupControl.eventName = eventNumber;
+            udpGroupControl.eventNumber = eventNumber;
             if (MyEvent != null)
             {
                 MyEvent();

@@ -20,11 +20,11 @@ namespace testApp
     {
         AddHub_Window b;
 
-        public static string rememberMac = "";
+        public static string rememberKey = "";
         public static string rememberSSID = "";
         public static string rememberPassWord = "";
 
-        public static int eventName = 0;
+        public static int eventNumber = 0;
 
         Thread theListen;
 
@@ -721,7 +721,7 @@ namespace testApp
         public static AddHub_Window objfrmAddHub = null;
         public static Add114S objfrmAdd114S = null; private void AddHub_bt_Click(object sender, EventArgs e)
         {
-            rememberMac = "";
+            rememberKey = "";
             if (objfrmAddHub == null)
             {
                 
@@ -740,7 +740,7 @@ namespace testApp
 
         void b_MyEvent()
         {
-            int ncount = eventName;
+            int ncount = eventNumber;
             switch (ncount)
             {
                 case 1:
@@ -751,7 +751,7 @@ namespace testApp
                     Json_data_addHub json_addHub = new Json_data_addHub();
                     json_addHub.msgType = "Config";
                     json_addHub.deviceType = "02000001";
-                    json_addHub.KEY = rememberMac;
+                    json_addHub.KEY = rememberKey;
                     json_addHub.type = 0;
                     json_addHub.data = json_addHub_son;
 
@@ -780,7 +780,7 @@ namespace testApp
                         Json_data_addHub json_addHub2 = new Json_data_addHub();
                         json_addHub2.msgType = "Config";
                         json_addHub2.deviceType = "22000005";
-                        json_addHub2.KEY = rememberMac;
+                        json_addHub2.KEY = rememberKey;
                         json_addHub2.type = 0;
                         json_addHub2.data = json_addHub_son2;
 
@@ -801,7 +801,7 @@ namespace testApp
                         Json_data_addHub json_addHub2 = new Json_data_addHub();
                         json_addHub2.msgType = "Config";
                         json_addHub2.deviceType = "22000000";
-                        json_addHub2.KEY = rememberMac;
+                        json_addHub2.KEY = rememberKey;
                         json_addHub2.type = 0;
                         json_addHub2.data = json_addHub_son2;
 
@@ -822,7 +822,7 @@ namespace testApp
                         Json_data_addHub json_addHub2 = new Json_data_addHub();
                         json_addHub2.msgType = "Config";
                         json_addHub2.deviceType = "22000002";
-                        json_addHub2.KEY = rememberMac;
+                        json_addHub2.KEY = rememberKey;
                         json_addHub2.type = 0;
                         json_addHub2.data = json_addHub_son2;
 
@@ -843,7 +843,7 @@ namespace testApp
                         Json_data_addHub json_addHub2 = new Json_data_addHub();
                         json_addHub2.msgType = "Config";
                         json_addHub2.deviceType = "02000002";
-                        json_addHub2.KEY = rememberMac;
+                        json_addHub2.KEY = rememberKey;
                         json_addHub2.type = 0;
                         json_addHub2.data = json_addHub_son2;
 
@@ -867,22 +867,22 @@ namespace testApp
         {
             while (true)
             {
-                if (rememberMac != "")
+                if (rememberKey != "")
                 {
                     this.BeginInvoke(new Action(() =>
                     {
-                        if (rememberMac.Length == 16)
+                        if (rememberKey.Length == 16)
                         {
-                            key_cb.Text = rememberMac;
+                            key_cb.Text = rememberKey;
                             if (keyList != null)
                             {
                                 foreach (string a in keyList)
                                 {
-                                    if (a == rememberMac)
+                                    if (a == rememberKey)
                                     { return; }
 
                                 }
-                                keyList.Add(rememberMac);
+                                keyList.Add(rememberKey);
 
                             }
 
@@ -1127,7 +1127,7 @@ namespace testApp
 
         private void Add114S_bt_Click(object sender, EventArgs e)
         {
-            rememberMac = "";
+            rememberKey = "";
             if (objfrmAdd114S == null)
             {
 
@@ -1147,7 +1147,7 @@ namespace testApp
         public static AddWifiCurtain objfrmAddWifiCurtain = null;
         private void AddWifiCurtain_bt_Click(object sender, EventArgs e)
         {
-            rememberMac = "";
+            rememberKey = "";
             if (objfrmAddWifiCurtain == null)
             {
 
@@ -1167,7 +1167,7 @@ namespace testApp
         public static AddWifiMotor objfrmAddWifiMotor = null;
         private void AddWifiMotor_bt_Click(object sender, EventArgs e)
         {
-            rememberMac = "";
+            rememberKey = "";
             if (objfrmAddWifiMotor == null)
             {
 
@@ -1222,7 +1222,7 @@ namespace testApp
         public  static AddMotionHub objfrmAddMotionHub = null;
         private void AddMotionHub_bt_Click(object sender, EventArgs e)
         {
-            rememberMac = "";
+            rememberKey = "";
             if (objfrmAddMotionHub == null)
             {
 
