@@ -99,16 +99,15 @@ namespace testApp
 
             #region 下拉菜单
             netCom_cb.FormattingEnabled = true;
-            netCom_cb.Name = "kineticFileComboBox";
             netCom_cb.TabIndex = 14;
 
             netCom_cb.DrawMode = DrawMode.OwnerDrawFixed;
-            netCom_cb.DrawItem += kineticFileComboBox_DrawItem;
-            netCom_cb.DropDownClosed += kineticFileComboBox_DropDownClosed;
+            netCom_cb.DrawItem += netCom_cb_DrawItem;
+            netCom_cb.DropDownClosed += netCom_cb_DropDownClosed;
             #endregion
         }
 
-        private void kineticFileComboBox_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void netCom_cb_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
             e.DrawBackground();
             if (e.Index < 0) return;
@@ -122,7 +121,7 @@ namespace testApp
             e.DrawFocusRectangle();
         }
 
-        private void kineticFileComboBox_DropDownClosed(object sender, EventArgs e)
+        private void netCom_cb_DropDownClosed(object sender, EventArgs e)
         {
             toolTip1.Hide(netCom_cb);
 

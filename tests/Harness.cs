@@ -105,7 +105,7 @@ namespace Tests
             Ui(() =>
             {
                 Call(form, "netCom_cb_DropDown");
-                ComboBox nic = Find<ComboBox>(form, "kineticFileComboBox");
+                ComboBox nic = Find<ComboBox>(form, "netCom_cb");
                 nic.SelectedIndex = nic.Items.IndexOf("v0");
                 Find<Button>(form, "Receive_bt").PerformClick();
             });

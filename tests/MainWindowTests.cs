@@ -41,14 +41,14 @@ namespace Tests
         public void PickingANicMakesItsAddressTheLocalOneAndEnablesStart()
         {
             form = NewForm();
-            ComboBox nic = Ui(() => Find<ComboBox>(form, "kineticFileComboBox"));
+            ComboBox nic = Ui(() => Find<ComboBox>(form, "netCom_cb"));
             Ui(() => Call(form, "netCom_cb_DropDown"));
             Assert.Equal(new[] { "v0", "v1" }, Ui(() => nic.Items.Cast<string>().OrderBy(n => n).ToArray()));
             Assert.Equal(DrawMode.OwnerDrawFixed, Ui(() => nic.DrawMode));
             Ui(() =>
             {
                 using (Graphics graphics = nic.CreateGraphics())
-                    Call(form, "kineticFileComboBox_DrawItem", new DrawItemEventArgs(graphics, nic.Font, nic.ClientRectangle, -1, DrawItemState.Focus));
+                    Call(form, "netCom_cb_DrawItem", new DrawItemEventArgs(graphics, nic.Font, nic.ClientRectangle, -1, DrawItemState.Focus));
             });
             Ui(() => nic.SelectedIndex = nic.Items.IndexOf("v1"));
             Assert.Equal("198.51.100.2", Field(form, "myIp"));
@@ -78,7 +78,7 @@ namespace Tests
                 Ui(() =>
                 {
                     Call(form, "netCom_cb_DropDown");
-                    Find<ComboBox>(form, "kineticFileComboBox").SelectedIndex = 0;
+                    Find<ComboBox>(form, "netCom_cb").SelectedIndex = 0;
                 });
                 Assert.Equal("Failed to open, the port is occupied！", Box(() => Find<Button>(form, "Receive_bt").PerformClick()));
             }
