@@ -18,8 +18,6 @@ namespace testApp
 {
     public partial class udpGroupControl : Form
     {
-        AddHub_Window b;
-
         public static string rememberKey = "";
         public static string rememberSSID = "";
         public static string rememberPassWord = "";
@@ -725,7 +723,7 @@ namespace testApp
             {
                 
                 objfrmAddHub = new AddHub_Window();
-                objfrmAddHub.MyEvent += new AddHub_Window.MyDelegate(b_MyEvent);
+                objfrmAddHub.MyEvent += new AddHub_Window.MyDelegate(AddDeviceWindow_MyEvent);
                 objfrmAddHub.Show();
                 theListen = new Thread(changeKeyText_listen);
                 theListen.Start();
@@ -737,7 +735,7 @@ namespace testApp
             }
         }
 
-        void b_MyEvent()
+        void AddDeviceWindow_MyEvent()
         {
             int ncount = eventNumber;
             switch (ncount)
@@ -1131,7 +1129,7 @@ namespace testApp
             {
 
                 objfrmAdd114S = new Add114S();
-                objfrmAdd114S.MyEvent += new Add114S.MyDelegate(b_MyEvent);
+                objfrmAdd114S.MyEvent += new Add114S.MyDelegate(AddDeviceWindow_MyEvent);
                 objfrmAdd114S.Show();
                 theListen = new Thread(changeKeyText_listen);
                 theListen.Start();
@@ -1151,7 +1149,7 @@ namespace testApp
             {
 
                 objfrmAddWifiCurtain = new AddWifiCurtain();
-                objfrmAddWifiCurtain.MyEvent += new AddWifiCurtain.MyDelegate(b_MyEvent);
+                objfrmAddWifiCurtain.MyEvent += new AddWifiCurtain.MyDelegate(AddDeviceWindow_MyEvent);
                 objfrmAddWifiCurtain.Show();
                 theListen = new Thread(changeKeyText_listen);
                 theListen.Start();
@@ -1171,7 +1169,7 @@ namespace testApp
             {
 
                 objfrmAddWifiMotor = new AddWifiMotor();
-                objfrmAddWifiMotor.MyEvent += new AddWifiMotor.MyDelegate(b_MyEvent);
+                objfrmAddWifiMotor.MyEvent += new AddWifiMotor.MyDelegate(AddDeviceWindow_MyEvent);
                 objfrmAddWifiMotor.Show();
                 theListen = new Thread(changeKeyText_listen);
                 theListen.Start();
@@ -1226,7 +1224,7 @@ namespace testApp
             {
 
                 objfrmAddMotionHub = new AddMotionHub();
-                objfrmAddMotionHub.MyEvent += new AddMotionHub.MyDelegate(b_MyEvent);
+                objfrmAddMotionHub.MyEvent += new AddMotionHub.MyDelegate(AddDeviceWindow_MyEvent);
                 objfrmAddMotionHub.Show();
                 theListen = new Thread(changeKeyText_listen);
                 theListen.Start();
