@@ -80,7 +80,7 @@ namespace testApp
             path += "\\Data.csv";
             if (File.Exists(path))
             {
-                DataToGrid();
+                DataToKeyList();
             }
             
             showMsg_dt.DataSource = null;
@@ -226,7 +226,7 @@ namespace testApp
             }
         }
 
-        private void DataToGrid()
+        private void DataToKeyList()
         {
             try
             {
@@ -266,7 +266,7 @@ namespace testApp
                         {
                             for (int x = 0; x < rt.data.Count; x++)
                             {
-                                Json_devicelist_datagrid aaa = new Json_devicelist_datagrid();
+                                Json_devicelist_datagrid device = new Json_devicelist_datagrid();
 
                                 int ncount = 0;
                                 foreach (Json_devicelist_datagrid c in deviceList)
@@ -280,17 +280,17 @@ namespace testApp
                                 }
                                 if (ncount == deviceList.Count)
                                 {
-                                    aaa.mac = rt.data[x].mac;
-                                    aaa.deviceType = rt.data[x].deviceType;
-                                    aaa.token = rt.token;
-                                    aaa.IP = ipAddress_local.Substring(0, ipAddress_local.IndexOf(":"));
-                                    deviceList.Add(aaa);
+                                    device.mac = rt.data[x].mac;
+                                    device.deviceType = rt.data[x].deviceType;
+                                    device.token = rt.token;
+                                    device.IP = ipAddress_local.Substring(0, ipAddress_local.IndexOf(":"));
+                                    deviceList.Add(device);
 
                                     this.BeginInvoke(new Action(() =>
                                     {
                                         foreach (Json_devicelist_datagrid a in deviceList)
                                         {
-                                            if (a.mac == aaa.mac)
+                                            if (a.mac == device.mac)
                                             {
                                                 label2.Text = deviceList.IndexOf(a).ToString();
                                                 showMsg_dt.CurrentCell = showMsg_dt.Rows[deviceList.IndexOf(a)].Cells[0];
@@ -553,8 +553,8 @@ namespace testApp
 
         private void motorOperation(string mac,string deviceType,int operation)
         {
-            Json_dataOperation_son json_Dara_son = new Json_dataOperation_son();
-            json_Dara_son.operation = operation;
+            Json_dataOperation_son json_Data_son = new Json_dataOperation_son();
+            json_Data_son.operation = operation;
 
             Json_dataOperation json_Data = new Json_dataOperation();
             json_Data.msgType = "WriteDevice";
@@ -562,7 +562,7 @@ namespace testApp
             json_Data.deviceType = deviceType_all;
             json_Data.AccessToken = Normal_method.getAes_ecb(token, key_cb.Text);
             json_Data.msgID = Normal_method.get_msgID();
-            json_Data.data = json_Dara_son;
+            json_Data.data = json_Data_son;
 
             string str = JsonConvert.SerializeObject(json_Data);
             sendUdp_group(str);
@@ -654,8 +654,8 @@ namespace testApp
                 json_getLog.mac = mac;
                 json_getLog.deviceType = deviceType_all;
                 json_getLog.AccessToken = Normal_method.getAes_ecb(token, key_cb.Text);
-                String test = JsonConvert.SerializeObject(json_getLog);
-                sendUdp_group(test);
+                string str = JsonConvert.SerializeObject(json_getLog);
+                sendUdp_group(str);
             }
         }
 
@@ -958,13 +958,13 @@ namespace testApp
             }
 
 
-            Json_data_deleteMotor json_addMotor = new Json_data_deleteMotor();
-            json_addMotor.msgType = "Remove";
-            json_addMotor.mac = mac;
-            json_addMotor.deviceType = "10000000";
-            json_addMotor.AccessToken = Normal_method.getAes_ecb(token, key_cb.Text);
+            Json_data_deleteMotor json_deleteMotor = new Json_data_deleteMotor();
+            json_deleteMotor.msgType = "Remove";
+            json_deleteMotor.mac = mac;
+            json_deleteMotor.deviceType = "10000000";
+            json_deleteMotor.AccessToken = Normal_method.getAes_ecb(token, key_cb.Text);
 
-            string str1 = JsonConvert.SerializeObject(json_addMotor);
+            string str1 = JsonConvert.SerializeObject(json_deleteMotor);
             sendUdp_group_byIP(str1, ipAddress,32100);
         }
 
