@@ -68,7 +68,7 @@ namespace testApp
             string sskFile = Application.StartupPath + "//office2007.ssk";
             if (System.IO.File.Exists(sskFile))
             {
-                skinEngine1 = new Sunisoft.IrisSkin.SkinEngine(((System.ComponentModel.Component)(this)));
+                skinEngine1 = new Sunisoft.IrisSkin.SkinEngine(this);
                 skinEngine1.SkinFile = sskFile;
                 Sunisoft.IrisSkin.SkinEngine skinEngine = new Sunisoft.IrisSkin.SkinEngine();
                 skinEngine.SkinAllForm = true;
@@ -138,10 +138,7 @@ namespace testApp
             }
             else
             {
-                string mode = "  ";
-                System.DateTime currentTime = new System.DateTime();
-                currentTime = System.DateTime.Now;
-                string strDateLine = mode + currentTime.ToString("yyyy-MM-dd HH:mm:ss.fff") + "  ";
+                string strDateLine = "  " + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + "  ";
                 text = text + strDateLine;
 
                 this.Receive_txt.Paste(text + "\r\n");
@@ -163,7 +160,7 @@ namespace testApp
                 //实例化对象 参数：IP地址，端口号 
                 if (!IsUdpcRecvStart)
                 {
-                    udpcRecv = new UdpClient(Convert.ToInt32(32101));
+                    udpcRecv = new UdpClient(32101);
                     udpcRecv.EnableBroadcast = true;//允许广播 
                     udpcRecv.JoinMulticastGroup(IPAddress.Parse(udpAddress_txt.Text));//加入多护组
 
@@ -206,10 +203,7 @@ namespace testApp
                     //关闭udpClient时此句会产生异常 
                     byte[] receiveBytes = udpcRecv.Receive(ref remote);
                     string msg = Encoding.Default.GetString(receiveBytes);
-                    string mode = "  ";
-                    System.DateTime currentTime = new System.DateTime();
-                    currentTime = System.DateTime.Now;
-                    string strDateLine = mode + currentTime.ToString("yyyy-MM-dd HH:mm:ss.fff") + "  ";
+                    string strDateLine = "  " + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + "  ";
                     SetText("[Receive]" + strDateLine + msg);
                     SetText(remote.ToString());
                     dealWith_message(msg, remote.ToString());
@@ -448,16 +442,12 @@ namespace testApp
                         if (text != null)
                         {
                             udpcSend = new UdpClient(new IPEndPoint(IPAddress.Parse(myIp), 32101));
-                            string sendMsg = text;
-                            byte[] sendBytes = Encoding.ASCII.GetBytes(sendMsg);
+                            byte[] sendBytes = Encoding.ASCII.GetBytes(text);
                             IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(udpAddress_txt.Text), 32100);
                             udpcSend.Send(sendBytes, sendBytes.Length, endPoint);
                             udpcSend.Close();
 
-                            string mode = "  ";
-                            System.DateTime currentTime = new System.DateTime();
-                            currentTime = System.DateTime.Now;
-                            string strDateLine = mode + currentTime.ToString("yyyy-MM-dd HH:mm:ss.fff") + "  ";
+                            string strDateLine = "  " + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + "  ";
                             SetText("[Send]" + strDateLine + text);
                         }
                     }
@@ -487,16 +477,12 @@ namespace testApp
                     if (text != null)
                     {
                         udpcSend = new UdpClient(new IPEndPoint(IPAddress.Parse(myIp), 32101));
-                        string sendMsg = text;
-                        byte[] sendBytes = Encoding.ASCII.GetBytes(sendMsg);
+                        byte[] sendBytes = Encoding.ASCII.GetBytes(text);
                         IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(ip_address), port);
                         udpcSend.Send(sendBytes, sendBytes.Length, endPoint);
                         udpcSend.Close();
 
-                        string mode = "  ";
-                        System.DateTime currentTime = new System.DateTime();
-                        currentTime = System.DateTime.Now;
-                        string strDateLine = mode + currentTime.ToString("yyyy-MM-dd HH:mm:ss.fff") + "  ";
+                        string strDateLine = "  " + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + "  ";
                         SetText("[Send]" + strDateLine + text);
                     }
                 }
@@ -627,9 +613,9 @@ namespace testApp
             {
                 readDevice(mac,deviceType_all);
             }
-            if (key_cb.Text.Length == 16&&!keyList.Contains(key_cb.Text.ToString()))
+            if (key_cb.Text.Length == 16&&!keyList.Contains(key_cb.Text))
             {
-                keyList.Add(key_cb.Text.ToString());
+                keyList.Add(key_cb.Text);
             }
 
         }
@@ -691,14 +677,12 @@ namespace testApp
                 MessageBox.Show("Please enter the correct key");
                 return;
             }
-            if (!keyList.Contains(key_cb.Text.ToString()))
+            if (!keyList.Contains(key_cb.Text))
             {
-                keyList.Add(key_cb.Text.ToString());
+                keyList.Add(key_cb.Text);
             }
-            int buf = trackBar1.Value;
-
             Json_data_son json_data_son = new Json_data_son();
-            json_data_son.targetPosition = buf;
+            json_data_son.targetPosition = trackBar1.Value;
 
 
 
@@ -737,8 +721,7 @@ namespace testApp
 
         void AddDeviceWindow_MyEvent()
         {
-            int ncount = eventNumber;
-            switch (ncount)
+            switch (eventNumber)
             {
                 case 1:
                     Json_data_addHub_son json_addHub_son = new Json_data_addHub_son();
@@ -923,9 +906,9 @@ namespace testApp
                 MessageBox.Show("Please choose Hub!!!");
                 return;
             }
-            if (!keyList.Contains(key_cb.Text.ToString()))
+            if (!keyList.Contains(key_cb.Text))
             {
-                keyList.Add(key_cb.Text.ToString());
+                keyList.Add(key_cb.Text);
             }
 
             Json_data_addMotor_son json_addMotor_son = new Json_data_addMotor_son();
@@ -952,9 +935,9 @@ namespace testApp
                 MessageBox.Show("Please enter the correct key");
                 return;
             }
-            if (!keyList.Contains(key_cb.Text.ToString()))
+            if (!keyList.Contains(key_cb.Text))
             {
-                keyList.Add(key_cb.Text.ToString());
+                keyList.Add(key_cb.Text);
             }
 
 
@@ -980,9 +963,9 @@ namespace testApp
                 MessageBox.Show("Please enter the correct key");
                 return;
             }
-            if (!keyList.Contains(key_cb.Text.ToString()))
+            if (!keyList.Contains(key_cb.Text))
             {
-                keyList.Add(key_cb.Text.ToString());
+                keyList.Add(key_cb.Text);
             }
             motorOperation(mac,deviceType_all,1);
         }
@@ -994,9 +977,9 @@ namespace testApp
                 MessageBox.Show("Please enter the correct key");
                 return;
             }
-            if (!keyList.Contains(key_cb.Text.ToString()))
+            if (!keyList.Contains(key_cb.Text))
             {
-                keyList.Add(key_cb.Text.ToString());
+                keyList.Add(key_cb.Text);
             }
             motorOperation(mac, deviceType_all, 2);
         }
@@ -1008,9 +991,9 @@ namespace testApp
                 MessageBox.Show("Please enter the correct key");
                 return;
             }
-            if (!keyList.Contains(key_cb.Text.ToString()))
+            if (!keyList.Contains(key_cb.Text))
             {
-                keyList.Add(key_cb.Text.ToString());
+                keyList.Add(key_cb.Text);
             }
             motorOperation(mac, deviceType_all, 0);
         }
@@ -1022,15 +1005,13 @@ namespace testApp
                 MessageBox.Show("Please enter the correct key");
                 return;
             }
-            if (!keyList.Contains(key_cb.Text.ToString()))
+            if (!keyList.Contains(key_cb.Text))
             {
-                keyList.Add(key_cb.Text.ToString());
+                keyList.Add(key_cb.Text);
             }
             
-            int buf = trackBar2.Value;
-
             Json_dataAngle_son json_data_son = new Json_dataAngle_son();
-            json_data_son.targetAngle = buf;
+            json_data_son.targetAngle = trackBar2.Value;
 
 
 
@@ -1096,10 +1077,10 @@ namespace testApp
                 {
                     foreach (string a in keyList)
                     {
-                        if (a == key_cb.Text.ToString()) return;
+                        if (a == key_cb.Text) return;
 
                     }
-                    keyList.Add(key_cb.Text.ToString());
+                    keyList.Add(key_cb.Text);
                     MessageBox.Show("Saved successfully");
                 }
             }
@@ -1113,7 +1094,7 @@ namespace testApp
         {
             foreach (string a in keyList)
             {
-                if (a == key_cb.Text.ToString())
+                if (a == key_cb.Text)
                 {
                     keyList.Remove(a);
                     key_cb.Text = "";
@@ -1197,7 +1178,7 @@ namespace testApp
                 Json_data_addHub json_addHub = new Json_data_addHub();
                 json_addHub.msgType = "Config";
                 json_addHub.deviceType = "02000001";
-                json_addHub.KEY = key_cb.Text.ToString();
+                json_addHub.KEY = key_cb.Text;
                 json_addHub.type = 0;
                 json_addHub.data = json_addHub_son;
 
