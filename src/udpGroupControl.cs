@@ -700,7 +700,9 @@ namespace testApp
 
 
         public static AddHub_Window objfrmAddHub = null;
-        public static Add114S objfrmAdd114S = null; private void AddHub_bt_Click(object sender, EventArgs e)
+        public static Add114S objfrmAdd114S = null;
+
+        private void AddHub_bt_Click(object sender, EventArgs e)
         {
             rememberKey = "";
             if (objfrmAddHub == null)
