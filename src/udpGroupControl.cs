@@ -30,7 +30,7 @@ namespace testApp
 
         BindingList<Models.Json_devicelist_datagrid> deviceList = new BindingList<Models.Json_devicelist_datagrid>();
         public static System.Collections.Generic.List<string> keyList = new System.Collections.Generic.List<string>();
-        private bool getPoeHub_ipAddress;
+        private bool hasPoeHub_ipAddress;
         public string path = "";
         public string myIp = "0.0.0.0";
         public string token = "";
@@ -251,7 +251,7 @@ namespace testApp
                 {
                     case "ConfigAck":
                         refreshDevice();
-                        getPoeHub_ipAddress = false;
+                        hasPoeHub_ipAddress = false;
                         break;
                     case "GetDeviceListAck":
                         Json_devicelist rt = JsonConvert.DeserializeObject<Json_devicelist>(msg);
@@ -308,7 +308,7 @@ namespace testApp
                         break;
                     case "HELLO_ACK":
                         POEHub_IPaddress = ipAddress_local.Substring(0, ipAddress_local.IndexOf(":"));
-                        getPoeHub_ipAddress = true;
+                        hasPoeHub_ipAddress = true;
                         this.Invoke(new Action(() =>
                         {
                             MessageBox.Show("Get POE HUB IP address!");
@@ -1166,7 +1166,7 @@ namespace testApp
 
         private void button4_Click(object sender, EventArgs e)
         {
-            if (getPoeHub_ipAddress)
+            if (hasPoeHub_ipAddress)
             {
                 if (key_cb.Text == "" || key_cb.Text.Length != 16)
                 {

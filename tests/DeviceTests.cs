@@ -170,7 +170,7 @@ namespace Tests
         public void AddPoeHubSaysHelloThenConfiguresTheHubThatAnswered()
         {
             form = Started();
-            SetField(form, "getPoeHub_ipAddress", false);
+            SetField(form, "hasPoeHub_ipAddress", false);
             Assert.Equal("Get POE HUB IP address!", Box(() => Call(form, "button4_Click")));
             Assert.Contains("recv 32000 198.51.100.1:32101 {\"msgType\":\"HELLO\"}", StubLines("recv"));
             Assert.Equal("Wait until the second light stops blinking before adding the device", Box(null));
@@ -180,7 +180,7 @@ namespace Tests
             Ui(() => Call(form, "button4_Click"));
             Assert.Equal("recv 32100 198.51.100.1:32101 {\"msgType\":\"Config\",\"deviceType\":\"02000001\",\"KEY\":\"" + Key + "\",\"type\":0,\"data\":{\"ssid\":\"guest\",\"password\":\"guest\"}}",
                 StubLines("recv 32100").Last(l => l.Contains("Config")));
-            Until(() => Received("{\"msgType\":\"GetDeviceList\"") == asked + 1 && !(bool)Field(form, "getPoeHub_ipAddress"), "the list after ConfigAck");
+            Until(() => Received("{\"msgType\":\"GetDeviceList\"") == asked + 1 && !(bool)Field(form, "hasPoeHub_ipAddress"), "the list after ConfigAck");
         }
 
         string AddMotor()
